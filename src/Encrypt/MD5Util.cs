@@ -5,6 +5,11 @@ namespace OKPlatform.Domain.Encrypt
 {
     public class MD5Util
     {
+        static MD5Util()
+        {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        }
+
         public MD5Util()
         {
         }
