@@ -9,6 +9,6 @@ namespace OKPlatform.Domain.Entity
         /// <summary>
         /// 微信用户
         /// </summary>
-        User = 0,
+        User = 1,
     }
 }
