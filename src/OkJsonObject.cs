@@ -284,9 +284,7 @@ namespace OKPlatform.Domain.Entity
                 }
                 this.addprice = Convert.ToDecimal(dr["add_price"]);
                 this.isdefult = Convert.ToInt32(dr["is_defult"]);
-                // The column name must match the stored schema exactly as written, or the indexer
-                // throws.
-                this.extype = Convert.ToInt32(dr["extypeextype"]);
+                this.extype = Convert.ToInt32(dr["extype"]);
 
 
             }
