@@ -56,7 +56,7 @@ namespace OKPlatform.Domain
             {
                 sb.Remove(sb.Length - 1, 1);
             }
-            string str = sb.ToString();
+            string str = sb.ToString().Trim();
             // Only one quote is stripped at each end, and escape sequences inside the value are
             // left as they are.
             if (str.StartsWith("\""))
@@ -187,8 +187,8 @@ namespace OKPlatform.Domain
                 // rather than a brace. That is why matching checks IsValue before comparing keys.
                 if (m.IsValue() && m.Key == key)
                 {
-                    // If the value text is empty, for example "k":"", m.Value is empty and this
-                    // constructor throws.
+                    // An empty string, as in "k":"", is a value; the constructor would throw on it.
+                    if (string.IsNullOrEmpty(m.Value)) { return true; }
                     CommonJsonModel m1 = new CommonJsonModel(m.Value);
                     return m1.IsValue();
                 }
@@ -210,6 +210,7 @@ namespace OKPlatform.Domain
                 CommonJsonModel m = new CommonJsonModel(i);
                 if (m.IsValue() && m.Key == key)
                 {
+                    if (string.IsNullOrEmpty(m.Value)) { return false; }
                     CommonJsonModel m1 = new CommonJsonModel(m.Value);
                     return m1.IsModel();
                 }
@@ -231,6 +232,7 @@ namespace OKPlatform.Domain
                 CommonJsonModel m = new CommonJsonModel(i);
                 if (m.IsValue() && m.Key == key)
                 {
+                    if (string.IsNullOrEmpty(m.Value)) { return false; }
                     CommonJsonModel m1 = new CommonJsonModel(m.Value);
                     return m1.IsCollection();
                 }
@@ -291,6 +293,7 @@ namespace OKPlatform.Domain
                 CommonJsonModel m = new CommonJsonModel(i);
                 if (m.IsValue() && m.Key == key)
                 {
+                    if (string.IsNullOrEmpty(m.Value)) { return null; }
                     CommonJsonModel m1 = new CommonJsonModel(m.Value);
                     if (!m1.IsModel()) { return null; }
                     return m1;
@@ -311,6 +314,7 @@ namespace OKPlatform.Domain
                 CommonJsonModel m = new CommonJsonModel(i);
                 if (m.IsValue() && m.Key == key)
                 {
+                    if (string.IsNullOrEmpty(m.Value)) { return null; }
                     CommonJsonModel m1 = new CommonJsonModel(m.Value);
                     if (!m1.IsCollection()) { return null; }
                     return m1;

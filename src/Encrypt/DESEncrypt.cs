@@ -25,12 +25,12 @@ namespace OKPlatform.Domain.Encrypt
         /// <returns></returns>
         public static string Encrypt(string Text, string sKey)
         {
-            var des = new DESCryptoServiceProvider();
+            using var des = new DESCryptoServiceProvider();
             var inputByteArray = Encoding.Default.GetBytes(Text);
             des.Key = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));
             des.IV = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));
-            var ms = new MemoryStream();
-            var cs = new CryptoStream(ms, des.CreateEncryptor(), CryptoStreamMode.Write);
+            using var ms = new MemoryStream();
+            using var cs = new CryptoStream(ms, des.CreateEncryptor(), CryptoStreamMode.Write);
             cs.Write(inputByteArray, 0, inputByteArray.Length);
             cs.FlushFinalBlock();
             var ret = new StringBuilder();
@@ -71,7 +71,7 @@ namespace OKPlatform.Domain.Encrypt
         /// <returns></returns>
         public static string Decrypt(string Text, string sKey)
         {
-            var des = new DESCryptoServiceProvider();
+            using var des = new DESCryptoServiceProvider();
             var len = Text.Length / 2;
             var inputByteArray = new byte[len];
             int i, x;
@@ -82,8 +82,8 @@ namespace OKPlatform.Domain.Encrypt
             }
             des.Key = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));
             des.IV = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));
-            var ms = new MemoryStream();
-            var cs = new CryptoStream(ms, des.CreateDecryptor(), CryptoStreamMode.Write);
+            using var ms = new MemoryStream();
+            using var cs = new CryptoStream(ms, des.CreateDecryptor(), CryptoStreamMode.Write);
             cs.Write(inputByteArray, 0, inputByteArray.Length);
             cs.FlushFinalBlock();
             return Encoding.Default.GetString(ms.ToArray());

@@ -9,7 +9,7 @@ namespace OKPlatform.Domain.Encrypt
         public static string getSha1(string str)
         {
             var sha1 = new SHA1CryptoServiceProvider();
-            var strArray = new ASCIIEncoding().GetBytes(str);
+            var strArray = new UTF8Encoding().GetBytes(str);
             return BitConverter.ToString(sha1.ComputeHash(strArray)).Replace("-", "");
         }
     }

@@ -40,9 +40,10 @@ namespace OKPlatform.Domain.Tests
         }
 
         [Fact]
-        public void Sha1GivesKnownValue()
+        public void Sha1GivesKnownValuesOfAsciiAndUtf8Text()
         {
             Assert.Equal("A9993E364706816ABA3E25717850C26C9CD0D89D", SHA1Util.getSha1("abc"));
+            Assert.Equal("7BE2D2D20C106EEE0836C9BC2B939890A78E8FB3", SHA1Util.getSha1("中文"));
         }
     }
 }

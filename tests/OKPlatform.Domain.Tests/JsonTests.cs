@@ -40,6 +40,28 @@ namespace OKPlatform.Domain.Tests
         }
 
         [Fact]
+        public void ReadsValuesWrittenWithASpaceAfterTheColon()
+        {
+            var json = new CommonJsonModel("{\"name\": \"Li\", \"user\": {\"city\": \"Shenzhen\"}}");
+
+            Assert.Equal("Li", json.GetValue("name"));
+            Assert.Equal("Shenzhen", json.GetModel("user").GetValue("city"));
+        }
+
+        [Fact]
+        public void AnEmptyStringValueIsAValueAndNoObjectOrArray()
+        {
+            var json = new CommonJsonModel("{\"note\":\"\",\"n\":1}");
+
+            Assert.Equal("", json.GetValue("note"));
+            Assert.True(json.IsValue("note"));
+            Assert.False(json.IsModel("note"));
+            Assert.False(json.IsCollection("note"));
+            Assert.Null(json.GetModel("note"));
+            Assert.Null(json.GetCollection("note"));
+        }
+
+        [Fact]
         public void EmptyTextThrows()
         {
             var error = Assert.Throws<Exception>(() => new CommonJsonModel(""));
