@@ -23,12 +23,12 @@ namespace OKPlatform.Domain
                 return rawjson;
             }
             rawjson = rawjson.Trim();
-            string[] tmpkp = rawjson.Split(':');
-            if (tmpkp.Length < 2)
+            string[] parts = rawjson.Split(':');
+            if (parts.Length < 2)
             {
                 return rawjson;
             }
-            return tmpkp[0].Replace("\"", "").Trim();
+            return parts[0].Replace("\"", "").Trim();
         }
         protected string _GetValue(string rawjson)
         {
@@ -39,17 +39,17 @@ namespace OKPlatform.Domain
             rawjson = rawjson.Trim();
             // Empty pieces are dropped, so "a::b" rejoins as "b" and a colon-only or
             // trailing-colon value loses its colons.
-            string[] tmpkp = rawjson.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-            if (tmpkp.Length < 2)
+            string[] parts = rawjson.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length < 2)
             {
                 return rawjson;
             }
             StringBuilder sb = new StringBuilder();
             // Rejoins the pieces from index 1 with ':' so that a value which itself contains
             // colons stays whole.
-            for (int i = 1; i < tmpkp.Length; i++)
+            for (int i = 1; i < parts.Length; i++)
             {
-                sb.Append(tmpkp[i]);
+                sb.Append(parts[i]);
                 sb.Append(":");
             }
             if (sb.Length > 0)
@@ -85,24 +85,24 @@ namespace OKPlatform.Domain
             StringBuilder sb = new StringBuilder();
             // Depth counters for braces and brackets. -1 means the outermost level, because the
             // wrapping pair is never counted. A comma splits only when both counters are -1.
-            int bigRemark = -1; int bigProtected = -1;
+            int braceDepth = -1; int bracketDepth = -1;
             for (int i = 0; i < rawjson.Length; i++)
             {
                 if (i == 0 || i == rawjson.Length - 1) { continue; }
-                char text = rawjson[i];
-                if (text == '{') { bigRemark++; }
-                if (text == '}') { bigRemark--; }
-                if (text == '[') { bigProtected++; }
-                if (text == ']') { bigProtected--; }
+                char c = rawjson[i];
+                if (c == '{') { braceDepth++; }
+                if (c == '}') { braceDepth--; }
+                if (c == '[') { bracketDepth++; }
+                if (c == ']') { bracketDepth--; }
                 // Empty members from ",," or a trailing comma are kept as empty strings. Passing
                 // one of those to the CommonJsonModel constructor throws.
-                if (text == ',' && bigRemark == -1 && bigProtected == -1)
+                if (c == ',' && braceDepth == -1 && bracketDepth == -1)
                 {
                     result.Add(sb.ToString());
                     sb = new StringBuilder();
                     continue;
                 }
-                sb.Append(text);
+                sb.Append(c);
             }
             // The last member has no comma after it, so it is added here. An empty body such as
             // "{}" gives no members.
@@ -167,7 +167,6 @@ namespace OKPlatform.Domain
         public string Rawjson { get { return rawjson; } }
         public bool IsValue()
         {
-            if (isValue) { return isValue; }
             return isValue;
         }
         /// <summary>
@@ -179,62 +178,60 @@ namespace OKPlatform.Domain
         {
             if (!isModel) { return false; }
             if (string.IsNullOrEmpty(key)) { return false; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 // Each member string parses as a plain value, because it starts with its key
                 // rather than a brace. That is why matching checks IsValue before comparing keys.
                 if (m.IsValue() && m.Key == key)
                 {
                     // An empty string, as in "k":"", is a value; the constructor would throw on it.
                     if (string.IsNullOrEmpty(m.Value)) { return true; }
-                    CommonJsonModel m1 = new CommonJsonModel(m.Value);
-                    return m1.IsValue();
+                    CommonJsonModel valueModel = new CommonJsonModel(m.Value);
+                    return valueModel.IsValue();
                 }
             }
             return false;
         }
         public bool IsModel()
         {
-            if (isModel) { return isModel; }
-            return false;
+            return isModel;
         }
         public bool IsModel(string key)
         {
             if (!isModel) { return false; }
             if (string.IsNullOrEmpty(key)) { return false; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 if (m.IsValue() && m.Key == key)
                 {
                     if (string.IsNullOrEmpty(m.Value)) { return false; }
-                    CommonJsonModel m1 = new CommonJsonModel(m.Value);
-                    return m1.IsModel();
+                    CommonJsonModel valueModel = new CommonJsonModel(m.Value);
+                    return valueModel.IsModel();
                 }
             }
             return false;
         }
         public bool IsCollection()
         {
-            if (isCollection) { return true; }
-            return false;
+            return isCollection;
         }
         public bool IsCollection(string key)
         {
             if (!isModel) { return false; }
             if (string.IsNullOrEmpty(key)) { return false; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 if (m.IsValue() && m.Key == key)
                 {
                     if (string.IsNullOrEmpty(m.Value)) { return false; }
-                    CommonJsonModel m1 = new CommonJsonModel(m.Value);
-                    return m1.IsCollection();
+                    CommonJsonModel valueModel = new CommonJsonModel(m.Value);
+                    return valueModel.IsCollection();
                 }
             }
             return false;
@@ -247,11 +244,11 @@ namespace OKPlatform.Domain
         public List<string> GetKeys()
         {
             if (!isModel) { return null; }
-            List<string> keyList = this._GetCollection(rawjson);
+            List<string> members = this._GetCollection(rawjson);
             List<string> result = new List<string>();
-            foreach (var i in keyList)
+            foreach (var member in members)
             {
-                var m = new CommonJsonModel(i);
+                var m = new CommonJsonModel(member);
                 string key = m.Key;
                 if (!string.IsNullOrEmpty(key))
                 {
@@ -268,10 +265,10 @@ namespace OKPlatform.Domain
         {
             if (!isModel) { return null; }
             if (string.IsNullOrEmpty(key)) { return null; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 if (m.IsValue() && m.Key == key)
                 {
                     return m.Value;
@@ -287,16 +284,16 @@ namespace OKPlatform.Domain
         {
             if (!isModel) { return null; }
             if (string.IsNullOrEmpty(key)) { return null; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 if (m.IsValue() && m.Key == key)
                 {
                     if (string.IsNullOrEmpty(m.Value)) { return null; }
-                    CommonJsonModel m1 = new CommonJsonModel(m.Value);
-                    if (!m1.IsModel()) { return null; }
-                    return m1;
+                    CommonJsonModel valueModel = new CommonJsonModel(m.Value);
+                    if (!valueModel.IsModel()) { return null; }
+                    return valueModel;
                 }
             }
             return null;
@@ -308,16 +305,16 @@ namespace OKPlatform.Domain
         {
             if (!isModel) { return null; }
             if (string.IsNullOrEmpty(key)) { return null; }
-            List<string> keyList = this._GetCollection(rawjson);
-            foreach (var i in keyList)
+            List<string> members = this._GetCollection(rawjson);
+            foreach (var member in members)
             {
-                CommonJsonModel m = new CommonJsonModel(i);
+                CommonJsonModel m = new CommonJsonModel(member);
                 if (m.IsValue() && m.Key == key)
                 {
                     if (string.IsNullOrEmpty(m.Value)) { return null; }
-                    CommonJsonModel m1 = new CommonJsonModel(m.Value);
-                    if (!m1.IsCollection()) { return null; }
-                    return m1;
+                    CommonJsonModel valueModel = new CommonJsonModel(m.Value);
+                    if (!valueModel.IsCollection()) { return null; }
+                    return valueModel;
                 }
             }
             return null;
@@ -332,9 +329,9 @@ namespace OKPlatform.Domain
             List<CommonJsonModel> result = new List<CommonJsonModel>();
             if (this.IsValue()) { return result; }
             List<string> childs = _GetCollection(rawjson);
-            foreach (var i in childs)
+            foreach (var member in childs)
             {
-                result.Add(new CommonJsonModel(i));
+                result.Add(new CommonJsonModel(member));
             }
             return result;
         }
