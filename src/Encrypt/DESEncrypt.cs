@@ -44,7 +44,7 @@ namespace OKPlatform.Domain.Encrypt
 
         private static string Md5Hash(string input, int subLen)
         {
-            var hash = System.Security.Cryptography.MD5.Create();
+            var hash = MD5.Create();
             var middleHash = BitConverter.ToString(hash.ComputeHash(Encoding.UTF8.GetBytes(input))).Replace("-", null);
             return middleHash.Substring(0, subLen);
         }
@@ -74,11 +74,9 @@ namespace OKPlatform.Domain.Encrypt
             using var des = new DESCryptoServiceProvider();
             var len = Text.Length / 2;
             var inputByteArray = new byte[len];
-            int i, x;
-            for (i = 0; i < len; i++)
+            for (var i = 0; i < len; i++)
             {
-                x = Convert.ToInt32(Text.Substring(i * 2, 2), 16);
-                inputByteArray[i] = (byte) x;
+                inputByteArray[i] = Convert.ToByte(Text.Substring(i * 2, 2), 16);
             }
             des.Key = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));
             des.IV = Encoding.ASCII.GetBytes(Md5Hash(sKey, 8));

@@ -34,7 +34,6 @@ namespace OKPlatform.Domain.Encrypt
             var strEncrypt = string.Empty;
             var m5 = new MD5CryptoServiceProvider();
             var inputBye = m5.ComputeHash(System.Text.Encoding.Default.GetBytes(str));
-            var sb = new System.Text.StringBuilder();
 
             if (code == 16)
             {
