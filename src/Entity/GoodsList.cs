@@ -4,17 +4,16 @@ namespace OKPlatform.Domain.Entity
 {
     public class goodsList
     {
-        public goodsList(int inrStoreId,int intCatId, DataRowCollection drs)
+        public goodsList(int intStoreId,int intCatId, DataRowCollection drs)
         {
-            storeId = inrStoreId;
+            storeId = intStoreId;
             catId = intCatId;
             if (drs != null && drs.Count > 0)
             {
                 goodsdata = new goods[drs.Count];
                 for (int i = 0; i < drs.Count; i++)
                 {
-                    var data = new goods(drs[i]);
-                    goodsdata[i] = data;
+                    goodsdata[i] = new goods(drs[i]);
                 }
             }
         }
@@ -25,8 +24,7 @@ namespace OKPlatform.Domain.Entity
                 goodsdata = new goods[drs.Count];
                 for (int i = 0; i < drs.Count; i++)
                 {
-                    var data = new goods(drs[i]);
-                    goodsdata[i] = data;
+                    goodsdata[i] = new goods(drs[i]);
                 }
             }
         }

@@ -62,8 +62,7 @@ namespace OKPlatform.Domain.Entity
                 Users = new WxUser[drs.Count];
                 for (int i = 0; i < drs.Count; i++)
                 {
-                    var data = new WxUser(drs[i]);
-                    Users[i] = data;
+                    Users[i] = new WxUser(drs[i]);
                 }
             }
         }
