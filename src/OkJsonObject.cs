@@ -9,7 +9,7 @@ namespace OKPlatform.Domain
     public class OKResponse
     {
         /// <summary>
-        /// The code type is declared outside these files.
+        /// 返回状态码
         /// </summary>
         public RespneCode code { get; set; }
         /// <summary>
@@ -100,8 +100,7 @@ namespace OKPlatform.Domain.Entity
                 this.UserAddressList = new Address[drs.Count];
                 for (int i = 0; i < drs.Count; i++)
                 {
-                    var item = new Address(drs[i]);
-                    this.UserAddressList[i] = item;
+                    this.UserAddressList[i] = new Address(drs[i]);
                 }
             }
         }
@@ -486,8 +485,7 @@ namespace OKPlatform.Domain.Entity
         public int GiveIntegral { get; set; }
         public int ExAfterSales { get; set; }
         /// <summary>
-        /// Words and Version are not filled from any row read. Words stays null unless set
-        /// elsewhere.
+        /// Words is not filled from the row and stays null unless set elsewhere.
         /// </summary>
         public string Words { get; set; }
         public string Version { get; set; }
